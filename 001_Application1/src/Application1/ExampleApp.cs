@@ -16,6 +16,7 @@ namespace Application1
         private void __Initialize_This()
         {
             this.StartupPage = "example.xaml";
+            // Lets markup refer to types in Application1.
             this.AddNamespaceToTable("using:Application1", "example", "Application1");
             // Same file name as StartupPage above; rename both together so the start page keeps
             // its mapping.
